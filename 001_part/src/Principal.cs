@@ -1,4 +1,5 @@
 using System;
+namespace Espacio;
 
 public class Principal
 {

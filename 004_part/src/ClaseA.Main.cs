@@ -1,0 +1,6 @@
+public partial class ClaseA
+{
+	private int dato;
+
+	public static void Main(string[] args) => main(args);
+}
