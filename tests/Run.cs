@@ -21,4 +21,35 @@ static class Run
 		}
 		return output.ToString().Replace("\r\n", "\n");
 	}
+
+	/// Runs a Gtk program's Main, acting on its window titled title once its main loop shows it;
+	/// fails when the action throws or the loop is still running ten seconds later.
+	public static string Gtk(string program, string title, Action<Gtk.Window> act, params string[] args)
+	{
+		Exception failure = null;
+		uint watchdog = GLib.Timeout.Add(10000, () => {
+			failure = failure ?? new TimeoutException(program + " is still running");
+			global::Gtk.Application.Quit();
+			return false;
+		});
+		GLib.Timeout.Add(100, () => {
+			Gtk.Window window = Array.Find(global::Gtk.Window.ListToplevels(), w => w.Title == title && w.Visible);
+			if (window == null)
+				return true;
+			try { act(window); }
+			catch (Exception e) { failure = e; global::Gtk.Application.Quit(); }
+			return false;
+		});
+		string output = Main(program, args);
+		GLib.Source.Remove(watchdog);
+		if (failure != null)
+			throw failure;
+		return output;
+	}
+
+	/// Closes a window as its close button does, through a delete event.
+	public static void Close(Gtk.Widget window)
+	{
+		window.ProcessEvent(Gdk.EventHelper.New(Gdk.EventType.Delete));
+	}
 }

@@ -6,6 +6,8 @@ public class Demo : java.lang.Object
 	{
 	}
 
+	public static void Main(string[] args) => main(args);
+
 	public static void main(string[] args)
 	{
 		// Init must run before any widget is constructed, because Gtk widgets cannot be created
