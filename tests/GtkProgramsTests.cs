@@ -25,4 +25,15 @@ public class GtkProgramsTests
 		});
 		Assert.Equal("hola mundo!\nme voy\n", output);
 	}
+
+	[Fact]
+	public void CompiledPythonModulePrintsOnClickAndEndsOnClose()
+	{
+		string output = Run.Gtk("__main__", "Ventana", w => {
+			Assert.Equal("pulsame", ((Gtk.Button)w.Child).Label);
+			((Gtk.Button)w.Child).Click();
+			Run.Close(w);
+		});
+		Assert.Equal("hola mundo\nme voy\n", output);
+	}
 }

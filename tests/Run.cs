@@ -47,9 +47,11 @@ static class Run
 		return output;
 	}
 
-	/// Closes a window as its close button does, through a delete event.
+	/// Closes a window as its close button does: a delete event, then, unless a handler kept the
+	/// window, its destruction.
 	public static void Close(Gtk.Widget window)
 	{
-		window.ProcessEvent(Gdk.EventHelper.New(Gdk.EventType.Delete));
+		if (!window.ProcessEvent(Gdk.EventHelper.New(Gdk.EventType.Delete)))
+			window.Destroy();
 	}
 }

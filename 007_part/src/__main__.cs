@@ -70,6 +70,6 @@ public class __main__ : module {
 	/// The main entry point for the application.
 	/// </summary>
 	public static void Main() {
-		new __main__().init();
+		(myModule__py = new __main__()).init();
 	}
 }
