@@ -120,12 +120,12 @@ namespace IronPython.Modules
 
 		public static object sum(object sequence, object start)
 		{
-			foreach (object item in (IEnumerable)sequence)
+			foreach (object item in Items(sequence))
 				start = Ops.Add(start, item);
 			return start;
 		}
 
-		public static object iter(object sequence) { return ((IEnumerable)sequence).GetEnumerator(); }
+		public static object iter(object sequence) { return Items(sequence).GetEnumerator(); }
 
 		/// <summary>
 		/// Calls func with no arguments until it returns the sentinel.
@@ -154,7 +154,7 @@ namespace IronPython.Modules
 		public static ArrayList filter(object func, object sequence)
 		{
 			ArrayList result = new ArrayList();
-			foreach (object item in (IEnumerable)sequence)
+			foreach (object item in Items(sequence))
 				if (Ops.IsTrue(func == null ? item : Ops.Call(func, item)))
 					result.Add(item);
 			return result;
@@ -162,7 +162,7 @@ namespace IronPython.Modules
 
 		public static object reduce(object func, object sequence)
 		{
-			IEnumerator items = ((IEnumerable)sequence).GetEnumerator();
+			IEnumerator items = Items(sequence).GetEnumerator();
 			if (!items.MoveNext())
 				throw new InvalidCastException("TypeError: reduce() of empty sequence with no initial value");
 			object result = items.Current;
@@ -173,7 +173,7 @@ namespace IronPython.Modules
 
 		public static object reduce(object func, object sequence, object initial)
 		{
-			foreach (object item in (IEnumerable)sequence)
+			foreach (object item in Items(sequence))
 				initial = Ops.Call(func, initial, item);
 			return initial;
 		}
@@ -183,11 +183,19 @@ namespace IronPython.Modules
 		/// </summary>
 		public static ArrayList zip(params object[] sequences)
 		{
-			IEnumerator[] items = sequences.Select(s => ((IEnumerable)s).GetEnumerator()).ToArray();
+			IEnumerator[] items = sequences.Select(s => Items(s).GetEnumerator()).ToArray();
 			ArrayList result = new ArrayList();
 			while (items.Length > 0 && items.All(e => e.MoveNext()))
 				result.Add(items.Select(e => e.Current).ToArray());
 			return result;
+		}
+
+		/// <summary>
+		/// A sequence's items; a string's are one-character strings.
+		/// </summary>
+		private static IEnumerable Items(object sequence)
+		{
+			return sequence is string s ? s.Select(c => c.ToString()) : (IEnumerable)sequence;
 		}
 
 		public static ArrayList zip2(object a, object b) { return zip(a, b); }
@@ -223,6 +231,7 @@ namespace IronPython.Modules
 				case double d: return d.ToString("R", CultureInfo.InvariantCulture) + (d == Math.Floor(d) && !double.IsInfinity(d) ? ".0" : "");
 				case object[] tuple: return "(" + string.Join(", ", tuple.Select(repr)) + (tuple.Length == 1 ? ",)" : ")");
 				case IDictionary dict: return "{" + string.Join(", ", dict.Keys.Cast<object>().Select(k => repr(k) + ": " + repr(dict[k]))) + "}";
+				case Exception e: return Ops.TypeName(e) + "(" + repr(e.Message) + ")";
 				case IList list: return "[" + string.Join(", ", list.Cast<object>().Select(repr)) + "]";
 			}
 			return o.ToString();
