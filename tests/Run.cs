@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 
@@ -53,5 +54,18 @@ static class Run
 	{
 		if (!window.ProcessEvent(Gdk.EventHelper.New(Gdk.EventType.Delete)))
 			window.Destroy();
+	}
+
+	/// Starts a program as its README line does, under mono, reading what it prints.
+	public static Process Start(string program, string args, string home = null)
+	{
+		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program + ".exe") + "\" " + args)
+		{
+			UseShellExecute = false,
+			RedirectStandardOutput = true,
+		};
+		if (home != null)
+			start.EnvironmentVariables["HOME"] = home;
+		return Process.Start(start);
 	}
 }
