@@ -36,4 +36,29 @@ public class GtkProgramsTests
 		});
 		Assert.Equal("hola mundo\nme voy\n", output);
 	}
+
+	[Fact]
+	public void GladeAppLoadsTypedAddressesAndMovesThroughThem()
+	{
+		var shown = new System.Collections.Generic.List<string>();
+		int width = 0, height = 0;
+		Run.Gtk("GladeApp", "GladeApp", w => {
+			Glade.XML gui = Glade.XML.GetWidgetTree(w);
+			Gtk.Entry address = (Gtk.Entry)gui.GetWidget("texto");
+			Gtk.Label page = (Gtk.Label)((Gtk.Frame)gui.GetWidget("frame1")).Child;
+			address.Text = "http://uno.example/";
+			address.Activate();
+			address.Text = "http://dos.example/";
+			address.Activate();
+			shown.Add(page.Text);
+			((Gtk.Button)gui.GetWidget("atras")).Click();
+			shown.Add(page.Text);
+			((Gtk.Button)gui.GetWidget("adelante")).Click();
+			shown.Add(page.Text);
+			w.GetSize(out width, out height);
+			Run.Close(w);
+		});
+		Assert.Equal(new[] { "http://dos.example/", "http://uno.example/", "http://dos.example/" }, shown);
+		Assert.Equal((500, 300), (width, height));
+	}
 }
