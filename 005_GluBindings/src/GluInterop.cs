@@ -9,10 +9,10 @@ namespace GluBindings
 		/// library surfaces as DllNotFoundException only then.
 		/// </summary>
 		[DllImport("GLU", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-		private static extern void gluPerspective(float fovY, float aspect, float zNear, float zFar);
+		private static extern void gluPerspective(double fovY, double aspect, double zNear, double zFar);
 
 		[DllImport("GLU", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-		private static extern void gluLookAt( float eyeX, float eyeY, float eyeZ, float centerX, float centerY, float centerZ, float upX, float upY, float upZ );
+		private static extern void gluLookAt( double eyeX, double eyeY, double eyeZ, double centerX, double centerY, double centerZ, double upX, double upY, double upZ );
 
 		public GluInterop() {
 		}
