@@ -6,7 +6,7 @@ using System.Reflection;
 static class Run
 {
 	/// Runs a program's own entry point in this process and returns what it printed.
-	public static string Main(string program, params string[] args)
+	public static string Main(string program)
 	{
 		TextWriter before = Console.Out;
 		StringWriter output = new StringWriter();
@@ -14,7 +14,7 @@ static class Run
 		try
 		{
 			MethodInfo main = Assembly.Load(program).EntryPoint;
-			main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { args });
+			main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { new string[0] });
 		}
 		finally
 		{
@@ -25,7 +25,7 @@ static class Run
 
 	/// Runs a Gtk program's Main, acting on its window titled title once its main loop shows it;
 	/// fails when the action throws or the loop is still running ten seconds later.
-	public static string Gtk(string program, string title, Action<Gtk.Window> act, params string[] args)
+	public static string Gtk(string program, string title, Action<Gtk.Window> act)
 	{
 		Exception failure = null;
 		uint watchdog = GLib.Timeout.Add(10000, () => {
@@ -41,7 +41,7 @@ static class Run
 			catch (Exception e) { failure = e; global::Gtk.Application.Quit(); }
 			return false;
 		});
-		string output = Main(program, args);
+		string output = Main(program);
 		GLib.Source.Remove(watchdog);
 		if (failure != null)
 			throw failure;
