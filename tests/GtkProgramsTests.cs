@@ -15,26 +15,26 @@ public class GtkProgramsTests
 		Assert.Equal("Click me", label);
 	}
 
-	[Fact]
-	public void BooModulePrintsOnClickAndEndsOnClose()
+	/// Clicks the button "pulsame" of the window "Ventana", then closes it; returns what was printed.
+	static string ClickThenClose(string program)
 	{
-		string output = Run.Gtk("GtkModule", "Ventana", w => {
+		return Run.Gtk(program, "Ventana", w => {
 			Assert.Equal("pulsame", ((Gtk.Button)w.Child).Label);
 			((Gtk.Button)w.Child).Click();
 			Run.Close(w);
 		});
-		Assert.Equal("hola mundo!\nme voy\n", output);
+	}
+
+	[Fact]
+	public void BooModulePrintsOnClickAndEndsOnClose()
+	{
+		Assert.Equal("hola mundo!\nme voy\n", ClickThenClose("GtkModule"));
 	}
 
 	[Fact]
 	public void CompiledPythonModulePrintsOnClickAndEndsOnClose()
 	{
-		string output = Run.Gtk("__main__", "Ventana", w => {
-			Assert.Equal("pulsame", ((Gtk.Button)w.Child).Label);
-			((Gtk.Button)w.Child).Click();
-			Run.Close(w);
-		});
-		Assert.Equal("hola mundo\nme voy\n", output);
+		Assert.Equal("hola mundo\nme voy\n", ClickThenClose("__main__"));
 	}
 
 	[Fact]
