@@ -14,9 +14,9 @@ public class __main__ : module {
 	}
 
 	public override void init() {
-		Ops.Import(myModule__py, "sys");
+		sys = Ops.Import(myModule__py, "sys");
 		@_ = Ops.Call(Ops.GetAttr(Initialized(sys), "LoadAssemblyByName"), "gtk-sharp");
-		Ops.Import(myModule__py, "Gtk");
+		Gtk = Ops.Import(myModule__py, "Gtk");
 		// Init must run before any widget is created below.
 		@_ = Ops.Call(Ops.GetAttr(Ops.GetAttr(Initialized(Gtk), "Application"), "Init"));
 

@@ -159,15 +159,13 @@ namespace IronPython.Objects
 		[ThreadStatic] internal static Exception last;
 
 		/// <summary>
-		/// Imports sys or a CLR namespace and binds it to the module's global of that name.
+		/// Imports sys or a CLR namespace and returns it.
 		/// </summary>
 		public static object Import(module mod, string name)
 		{
 			object value = name == "sys" ? new IronPython.Modules.sys() : (object)Namespace.Find(name);
 			if (value == null)
 				throw new ArgumentException("ImportError: No module named " + name);
-			if (mod != null)
-				mod.GetType().GetField(name)?.SetValue(null, value);
 			return value;
 		}
 

@@ -25,7 +25,7 @@ namespace gl
 		[DllImport("GL", EntryPoint = "glPushMatrix")] public static extern void PushMatrix();
 		[DllImport("GL", EntryPoint = "glPopMatrix")] public static extern void PopMatrix();
 		[DllImport("GL", EntryPoint = "glColor3f")] public static extern void Color3f(float red, float green, float blue);
-		[DllImport("GL", EntryPoint = "glColor4fv")] public static extern void Color4fv(float[] v);
+		[DllImport("GL", EntryPoint = "glColor3fv")] public static extern void Color3fv(float[] v);
 		[DllImport("GL", EntryPoint = "glColorMaterial")] public static extern void ColorMaterial(uint face, uint mode);
 		[DllImport("GL", EntryPoint = "glFlush")] public static extern void Flush();
 		[DllImport("GL", EntryPoint = "glGetFloatv")] public static extern void GetFloatv(uint pname, float[] parameters);

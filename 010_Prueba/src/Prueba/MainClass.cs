@@ -57,8 +57,7 @@ namespace Prueba
 			gl.gl.Enable(gl.gl.GL_COLOR_MATERIAL);
 			for (int i = 0; i < spheres.Length; i++) {
 				gl.gl.PushMatrix();
-				// Reads four floats from a three-element array, so the alpha value is undefined.
-				gl.gl.Color4fv(spheres[i].Color);
+				gl.gl.Color3fv(spheres[i].Color);
 				pos = spheres[i].Posv;
 				gl.gl.Translatef(pos[0], pos[1], pos[2]);
 				gl.glut.SolidSphere(SPHERE_RADIUS, 10, 10);
