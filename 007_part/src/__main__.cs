@@ -31,8 +31,7 @@ public class __main__ : module {
 		object clicked = Ops.InPlaceAdd(Ops.GetAttr(Initialized(b), "Clicked"), Initialized(pincha));
 		Ops.SetAttrStackHelper(clicked, Initialized(b), "Clicked");
 
-		object add = Ops.GetAttr(Initialized(w), "Add");
-		@_ = Ops.Call(add, Initialized(b));
+		@_ = Ops.Call(Ops.GetAttr(Initialized(w), "Add"), Initialized(b));
 
 		object deleteEvent = Ops.InPlaceAdd(Ops.GetAttr(Initialized(w), "DeleteEvent"), Initialized(sal));
 		Ops.SetAttrStackHelper(deleteEvent, Initialized(w), "DeleteEvent");

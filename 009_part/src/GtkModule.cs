@@ -40,8 +40,7 @@ internal sealed class DeleteEventAdaptor {
     /// arguments are dropped, so the callback cannot cancel the close.
     /// </summary>
     public static Gtk.DeleteEventHandler Adapt(Callback callback) {
-        Gtk.DeleteEventHandler handler = new Gtk.DeleteEventHandler(new DeleteEventAdaptor(callback).Invoke);
-        return handler;
+        return new Gtk.DeleteEventHandler(new DeleteEventAdaptor(callback).Invoke);
     }
 }
 [System.Serializable]
@@ -54,7 +53,6 @@ internal sealed class ClickedAdaptor {
         callback.Invoke();
     }
     public static System.EventHandler Adapt(Callback callback) {
-        System.EventHandler handler = new System.EventHandler(new ClickedAdaptor(callback).Invoke);
-        return handler;
+        return new System.EventHandler(new ClickedAdaptor(callback).Invoke);
     }
 }
