@@ -27,8 +27,8 @@ public class GladeApp {
 
 		// The page view is created in code and placed into frame1.
 		web = new WebControl();
-		((Gtk.Widget)web).Show();
-		((Gtk.Container)frame1).Add(web);
+		web.Show();
+		frame1.Add(web);
 		
 		texto.Activated += new EventHandler(CargarPagina);
 		atras.Clicked += new EventHandler(Atras);

@@ -16,7 +16,7 @@ namespace ReflectOpt.System{
 	/// </summary>
 	public static object ReferenceEquals(object a, object b) { return object.ReferenceEquals(a, b); }
 
-	public static object MakeNew() { return (object)new object(); }
+	public static object MakeNew() { return new object(); }
 
     }
 }

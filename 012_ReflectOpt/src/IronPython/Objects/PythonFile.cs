@@ -25,9 +25,9 @@ namespace ReflectOpt.IronPython.Objects{
 	}
 	public static object GetType(object a) { return a.GetType(); }
 	public static object isatty(object a) { 
-	// The bool result is boxed with a plain object cast, unlike integer results, which go through
+	// The bool result is returned boxed as it is, unlike integer results, which go through
 	// Ops.int2object.
-	object arg0 = a; if(arg0 != null&& !(arg0 is global::IronPython.Objects.PythonFile)) throw Ops.InvalidType(arg0, typeof(global::IronPython.Objects.PythonFile).TypeHandle); return (object)((global::IronPython.Objects.PythonFile)arg0).isatty(); 
+	object arg0 = a; if(arg0 != null&& !(arg0 is global::IronPython.Objects.PythonFile)) throw Ops.InvalidType(arg0, typeof(global::IronPython.Objects.PythonFile).TypeHandle); return ((global::IronPython.Objects.PythonFile)arg0).isatty(); 
 	}
 	public static object read(object a) { 
 	object arg0 = a; if(arg0 != null&& !(arg0 is global::IronPython.Objects.PythonFile)) throw Ops.InvalidType(arg0, typeof(global::IronPython.Objects.PythonFile).TypeHandle); return ((global::IronPython.Objects.PythonFile)arg0).read(); 
