@@ -33,7 +33,7 @@ class TSphere {
     public float[] Posv { get { return pos; } }
     public float[] Color { get { return color; } }
     public void Test() { 
-        for (int i = 0; i < 3; i++) { 
+        for (int i = 0; i < pos.Length; i++) { 
             // Reverses only while outside the range, one step after crossing, so a ball can
             // overshoot maxpos by up to one step.
             dir[i] *= ((pos[i] >= -maxpos) && (pos[i] <= (maxpos)) ? 1 : -1);
@@ -41,10 +41,10 @@ class TSphere {
         }
     }
     public void Talk() { 
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < dir.Length; i++)
             System.Console.Write("dir[{0}]= {1};", i, dir[i]);
         System.Console.WriteLine();
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < pos.Length; i++)
             System.Console.Write("pos[{0}]= {1};", i, pos[i]);
         System.Console.WriteLine();
     }
