@@ -35,7 +35,7 @@ public class GlTests
 			TSphere sphere = new TSphere(5, 0.55f);
 			for (int step = 0; step < 500; step++)
 			{
-				sphere.Test();
+				sphere.Move();
 				Assert.All(sphere.Posv, p => Assert.InRange(Math.Abs(p), 0, 5 + 0.55f));
 			}
 		}
@@ -46,11 +46,11 @@ public class GlTests
 	{
 		TSphere sphere = new TSphere(5, 0.2f);
 		float[] before = (float[])sphere.Posv.Clone();
-		sphere.Test();
+		sphere.Move();
 		float step = Distance(before, sphere.Posv);
 		sphere.ModifySpeed(0.1f);
 		before = (float[])sphere.Posv.Clone();
-		sphere.Test();
+		sphere.Move();
 		Assert.Equal(0.2f, step, 4);
 		Assert.Equal(step * 1.5f, Distance(before, sphere.Posv), 4);
 	}

@@ -32,7 +32,7 @@ class TSphere {
     private static System.Random ran = new System.Random();
     public float[] Posv { get { return pos; } }
     public float[] Color { get { return color; } }
-    public void Test() { 
+    public void Move() { 
         for (int i = 0; i < pos.Length; i++) { 
             // Reverses only while outside the range, one step after crossing, so a ball can
             // overshoot maxpos by up to one step.

@@ -63,7 +63,7 @@ namespace Prueba
 				gl.glut.SolidSphere(SPHERE_RADIUS, 10, 10);
 				gl.gl.PopMatrix();
 				// Moved after drawing, so each frame shows the position from before this step.
-				spheres[i].Test();
+				spheres[i].Move();
 			}
 			gl.gl.Disable(gl.gl.GL_COLOR_MATERIAL);
 
