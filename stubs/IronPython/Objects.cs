@@ -95,7 +95,7 @@ namespace IronPython.Objects
 				if (type != null)
 					return new DynamicType(type);
 			}
-			return (object)Find(name + "." + attr) ?? throw Ops.AttributeError(this, attr);
+			return Find(name + "." + attr) ?? throw Ops.AttributeError(this, attr);
 		}
 
 		private static Type[] Types(Assembly assembly)
